@@ -1,0 +1,10 @@
+namespace LicenseClient
+{
+    public static class LicenseClientFactory
+    {
+        public static ILicenseClient CreateClient()
+        {
+            return new NetworkLicenseClient();
+        }
+    }
+}

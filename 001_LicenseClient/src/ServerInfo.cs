@@ -1,0 +1,9 @@
+using System;
+
+namespace LicenseClient
+{
+    public class ServerInfo
+    {
+        public Version Version { get; set; }
+    }
+}
