@@ -111,7 +111,11 @@ namespace LicenseClient
 
         public ServerInfo GetNetworkServerInfo()
         {
-            return new ServerInfo { Version = Version.Parse(Call("VERSION")[0][0]) };
+            var parts = Call("VERSION")[0][0].Split('.').Select(int.Parse).ToList();
+            return new ServerInfo
+            {
+                Version = new ServerVersion { Major = parts[0], Minor = parts[1], Revision = parts[2], Build = parts[3] }
+            };
         }
 
         public ComputerCode GetComputerCode(uint lockSelector)

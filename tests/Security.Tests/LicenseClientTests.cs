@@ -130,9 +130,11 @@ namespace Security.Tests
         {
             Connect();
 
-            Assert.Equal(new Version(LicenseResult.LCC_PRODUCT_VERSION_MAJOR, LicenseResult.LCC_PRODUCT_VERSION_MINOR,
-                                     LicenseResult.LCC_PRODUCT_VERSION_POINT, LicenseResult.LCC_PRODUCT_VERSION_BUILD),
-                         _client.GetNetworkServerInfo().Version);
+            var version = _client.GetNetworkServerInfo().Version;
+
+            Assert.Equal((LicenseResult.LCC_PRODUCT_VERSION_MAJOR, LicenseResult.LCC_PRODUCT_VERSION_MINOR,
+                          LicenseResult.LCC_PRODUCT_VERSION_POINT, LicenseResult.LCC_PRODUCT_VERSION_BUILD),
+                         (version.Major, version.Minor, version.Revision, version.Build));
         }
 
         [Fact]
