@@ -11,6 +11,7 @@ using GARRALIN.Licensing.Presentation.Infrastructure.Event;
 using GARRALIN.Licensing.Presentation.Infrastructure.MessageBox;
 using GARRALIN.Licensing.Presentation.Infrastructure.ViewModel;
 using LicenseManager.Models;
+using License = LicenseManager.Models.License;
 using LicenseClient;
 using Microsoft.Win32;
 using System.Windows.Data;

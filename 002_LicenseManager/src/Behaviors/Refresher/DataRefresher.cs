@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Threading;
-using IHS.Licensing.Presentation.Infrastructure.Event;
+using GARRALIN.Licensing.Presentation.Infrastructure.Event;
 
 namespace LicenseManager.Behaviors.Refresher
 {

@@ -1,0 +1,7 @@
+namespace GARRALIN.Licensing.Presentation.Infrastructure.ViewModel
+{
+    public interface IIsBusy
+    {
+        bool IsBusy { get; set; }
+    }
+}
