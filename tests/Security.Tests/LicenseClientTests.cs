@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using LicenseClient;
-using LicenseServer;
 using Xunit;
 
 namespace Security.Tests
@@ -17,28 +16,18 @@ namespace Security.Tests
         private const string Cad2 = "Acme;CAD;1.0;3;2020-01-01;2021-01-01;1;3";
         private const string View = "Acme;VIEW;2.0;1;2020-01-01;2099-12-31;0;0";
 
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        private readonly NetworkLicenseServer _server;
+        private readonly StandInServer _standIn = new StandInServer(Cad1, Cad2, View);
         private readonly ILicenseClient _client = LicenseClientFactory.CreateClient();
-
-        public LicenseClientTests()
-        {
-            Directory.CreateDirectory(_folder);
-            File.WriteAllLines(Path.Combine(_folder, "licenses.txt"), new[] { Cad1, Cad2, View });
-            _server = new NetworkLicenseServer(0, _folder);
-            _server.Start();
-        }
 
         public void Dispose()
         {
             _client.Dispose();
-            _server.Dispose();
-            Directory.Delete(_folder, true);
+            _standIn.Dispose();
         }
 
         private void Connect()
         {
-            _client.InitializeLicensingByServer("localhost", _server.Port, false);
+            _client.InitializeLicensingByServer("localhost", _standIn.Server.Port, false);
         }
 
         private static int ResultOf(Action call)
@@ -90,7 +79,7 @@ namespace Security.Tests
             Assert.Single(_client.GetNetworkLicenses("PLOT"));
             Assert.Equal(LicenseResult.LCC_INVALID_LICENSE, ResultOf(() => _client.InstallNetworkLicense("Acme;PLOT;3.1;two")));
             Assert.Equal(LicenseResult.LCC_DUPLICATE_LICENSE, ResultOf(() => _client.InstallNetworkLicense(View)));
-            Assert.Equal(4, File.ReadAllLines(Path.Combine(_folder, "licenses.txt")).Length);
+            Assert.Equal(4, File.ReadAllLines(_standIn.StateFile("licenses.txt")).Length);
         }
 
         [Fact]
@@ -101,7 +90,7 @@ namespace Security.Tests
 
             _client.UninstallNetworkLicense("CAD", "1.0", expired.LicenseHash);
 
-            Assert.Equal(new[] { Cad1, View }, File.ReadAllLines(Path.Combine(_folder, "licenses.txt")));
+            Assert.Equal(new[] { Cad1, View }, File.ReadAllLines(_standIn.StateFile("licenses.txt")));
             Assert.Equal(LicenseResult.LCC_NO_SUCH_LICENSE,
                          ResultOf(() => _client.UninstallNetworkLicense("CAD", "1.0", expired.LicenseHash)));
         }
@@ -109,7 +98,7 @@ namespace Security.Tests
         [Fact]
         public void ClientsOfAFeatureComeFromTheClientsFile()
         {
-            File.WriteAllLines(Path.Combine(_folder, "clients.txt"), new[]
+            File.WriteAllLines(_standIn.StateFile("clients.txt"), new[]
             {
                 "CAD;1.0;alice;pc1;1765000000;1766000000",
                 "CAD;1.0;bob;pc2;1765000100",
@@ -151,8 +140,8 @@ namespace Security.Tests
         [Fact]
         public void AnUnreachableServerIsRefused()
         {
-            var port = _server.Port;
-            _server.Dispose();
+            var port = _standIn.Server.Port;
+            _standIn.Server.Dispose();
 
             Assert.Equal(LicenseResult.LCC_NO_SERVER_RUNNING,
                          ResultOf(() => _client.InitializeLicensingByServer("localhost", port, false)));
