@@ -102,9 +102,10 @@ namespace LicenseServer
                     return LicenseResult.LCC_SUCCESS;
 
                 case "FEATURES":
-                    foreach (var feature in licenses.GroupBy(l => new { l.Feature, l.Version }))
+                    var held = HeldLicenses();
+                    foreach (var feature in licenses.GroupBy(l => (l.Feature, l.Version)))
                     {
-                        var clients = ClientsOf(feature.Key.Feature, feature.Key.Version);
+                        var clients = held[feature.Key].ToList();
                         var active = feature.Where(l => l.IsActive).ToList();
                         records.Add(Record(feature.First().Product, feature.Key.Feature, feature.Key.Version,
                                            active.Sum(l => l.Seats), clients.Count, clients.Count(c => c.End != null),
@@ -130,7 +131,7 @@ namespace LicenseServer
                         message = $"No licence of the feature '{request[1]}' version '{request[2]}' is installed";
                         return LicenseResult.LCC_NO_SUCH_FEATURE;
                     }
-                    records.AddRange(ClientsOf(request[1], request[2]).Select(c => Record(
+                    records.AddRange(HeldLicenses()[(request[1], request[2])].Select(c => Record(
                         c.User, c.Host, c.Start, c.End != null ? 1 : 0,
                         c.End == null ? "" : DateTimeOffset.FromUnixTimeSeconds(c.End.Value).LocalDateTime.ToString("MMM dd, yyyy HH:mm"),
                         c.End ?? 0)));
@@ -172,10 +173,13 @@ namespace LicenseServer
             }
         }
 
-        private List<HeldLicense> ClientsOf(string feature, string version)
+        /// <summary>
+        /// The clients file, read once, by feature and version.
+        /// </summary>
+        private ILookup<(string, string), HeldLicense> HeldLicenses()
         {
             return ReadLines(_clientsFile).Where(line => line.Trim().Length > 0).Select(HeldLicense.Parse)
-                                          .Where(c => c.Feature == feature && c.Version == version).ToList();
+                                          .ToLookup(c => (c.Feature, c.Version));
         }
 
         /// <summary>
