@@ -98,8 +98,8 @@ namespace LicenseManager.ViewModels
             if (lines.Count == 0)
                 return;
 
-            // Compared by value below, so a line equal to the final line also counts as last and
-            // gets an OK-only prompt with no option to stop.
+            // Compared by reference below, so a line equal to the final line but earlier in the
+            // file still gets the prompt that can stop.
             string lastLine = lines.Last();
 
             foreach (string line in lines)
@@ -115,7 +115,7 @@ namespace LicenseManager.ViewModels
                 {
                     // The last line has nothing left to continue with, so it gets an OK box
                     // instead of a Yes/No question.
-                    bool isLastLine = line == lastLine;
+                    bool isLastLine = ReferenceEquals(line, lastLine);
 
                     if (_messageBox.Show("There was an error adding the license" + Environment.NewLine +
                                         _messageBox.ConstructExceptionMessage(ex) +
