@@ -22,7 +22,7 @@ namespace LicenseManager.Models
 
             var durationTime = DateTime.Now.Subtract(startDateTime);
             // Hours are not wrapped at 24: 26 h 5 min shows as "26:05", and 3 h 7 min as "03:07".
-            Duration = $"{$"{(int)Math.Floor(durationTime.TotalHours):00}"}:{$"{durationTime.Minutes:00}"}";
+            Duration = $"{(int)Math.Floor(durationTime.TotalHours):00}:{durationTime.Minutes:00}";
             // Sorts by the numeric span instead of the text, which would put "100:00" before
             // "99:00".
             SortDuration = durationTime.TotalHours;
