@@ -28,42 +28,42 @@ namespace LicenseManager.Models
         public string ProductAndModule => LicenseInfoFormat.CombineProductAndModule(Product, Module);
 
         /// <summary>
-        /// Copies the feature summary and wraps each entry of lli as a sub-license; lli must not be
-        /// null.
+        /// Copies the feature summary and wraps each entry of licenseInfos as a sub-license;
+        /// licenseInfos must not be null.
         /// </summary>
-        public License(FeatureInfo fi, IEnumerable<LicenseInfo> lli)
+        public License(FeatureInfo featureInfo, IEnumerable<LicenseInfo> licenseInfos)
         {
-            Product = fi.ProductName;
-            Module = fi.FeatureName;
-            Version = fi.PrivateVendorInfoVersion;
-            Seats = fi.NumberOfSeats;
-            SeatsInUse = fi.NumberOfSeatsInUse;
-            Commuters = fi.NumberOfCommuters;
-            StartDate = fi.StartDate;
-            ExpiryDate = fi.ExpiryDate;
-            MaximumCommuters = fi.MaxNumberOfCommuters;
-            CommuteLength = fi.CommuterTimeLengthInDays;
+            Product = featureInfo.ProductName;
+            Module = featureInfo.FeatureName;
+            Version = featureInfo.PrivateVendorInfoVersion;
+            Seats = featureInfo.NumberOfSeats;
+            SeatsInUse = featureInfo.NumberOfSeatsInUse;
+            Commuters = featureInfo.NumberOfCommuters;
+            StartDate = featureInfo.StartDate;
+            ExpiryDate = featureInfo.ExpiryDate;
+            MaximumCommuters = featureInfo.MaxNumberOfCommuters;
+            CommuteLength = featureInfo.CommuterTimeLengthInDays;
             SubLicenses = new ObservableCollection<SubLicense>();
-            foreach (var s in lli)
+            foreach (var licenseInfo in licenseInfos)
             {
-                SubLicenses.Add(new SubLicense(s));
+                SubLicenses.Add(new SubLicense(licenseInfo));
             }
         }
         /// <summary>
         /// Same fields as the other constructor, but with an empty sub-license list.
         /// </summary>
-        public License(FeatureInfo fi)
+        public License(FeatureInfo featureInfo)
         {
-            Product = fi.ProductName;
-            Module = fi.FeatureName;
-            Version = fi.PrivateVendorInfoVersion;
-            Seats = fi.NumberOfSeats;
-            SeatsInUse = fi.NumberOfSeatsInUse;
-            Commuters = fi.NumberOfCommuters;
-            StartDate = fi.StartDate;
-            ExpiryDate = fi.ExpiryDate;
-            MaximumCommuters = fi.MaxNumberOfCommuters;
-            CommuteLength = fi.CommuterTimeLengthInDays;
+            Product = featureInfo.ProductName;
+            Module = featureInfo.FeatureName;
+            Version = featureInfo.PrivateVendorInfoVersion;
+            Seats = featureInfo.NumberOfSeats;
+            SeatsInUse = featureInfo.NumberOfSeatsInUse;
+            Commuters = featureInfo.NumberOfCommuters;
+            StartDate = featureInfo.StartDate;
+            ExpiryDate = featureInfo.ExpiryDate;
+            MaximumCommuters = featureInfo.MaxNumberOfCommuters;
+            CommuteLength = featureInfo.CommuterTimeLengthInDays;
             SubLicenses = new ObservableCollection<SubLicense>();
         }
 
