@@ -158,11 +158,11 @@ namespace LicenseManager.ViewModels
 
             if (errorList.Count > 0)
             {
-                string arg = "The following error(s) occurred while attempting to remove the license(s):" + Environment.NewLine;
+                string message = "The following error(s) occurred while attempting to remove the license(s):" + Environment.NewLine;
 
-                arg = errorList.Aggregate(arg, (current, errStr) => current + (Environment.NewLine + errStr));
+                message = errorList.Aggregate(message, (current, errStr) => current + (Environment.NewLine + errStr));
 
-                _messageBox.Show(arg, "Remove License", MessageBoxButton.OK, MessageBoxImage.Error);
+                _messageBox.Show(message, "Remove License", MessageBoxButton.OK, MessageBoxImage.Error);
             }
 
             RefreshLicenses();
